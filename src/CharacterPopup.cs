@@ -1,0 +1,104 @@
+using System;
+using System.Windows.Forms;
+using TypeMe.Properties;
+
+namespace TypeMe
+{
+    public partial class CharacterPopup : Form
+    {
+        private const double OCUPATY = 0.75;
+        private System.Windows.Forms.Timer showFlatTimer;
+        private int timerStep;
+
+
+        public CharacterPopup()
+        {
+            InitializeComponent();
+            this.Opacity = OCUPATY;
+            showFlatTimer = new System.Windows.Forms.Timer();
+            showFlatTimer.Tick += new EventHandler(timerTick);
+            showFlatTimer.Interval = 100;
+        }
+
+
+        /// <summary>
+        /// Runs every 100 ms: steps 0–3 hold full opacity, and steps 4–10 each subtract 0.1 (seven
+        /// fades, 0.75 down to about 0.05). At step 10 the window hides, so it is visible for about
+        /// 1.1 s.
+        /// </summary>
+        private void timerTick(Object sender, EventArgs e)
+        {
+            if (timerStep > 3)
+            {
+                this.Opacity -= 0.1;
+            }
+
+            if (timerStep == 10)
+            {
+                resetTimer();
+            }
+            else
+            {
+                timerStep++;
+            }
+        }
+
+        /// <summary>
+        /// Opacity is restored after hiding, so the next Show starts at OCUPATY rather than at the
+        /// faded level.
+        /// </summary>
+        private void resetTimer()
+        {
+            timerStep = 0;
+            showFlatTimer.Stop();
+            this.Hide();
+            this.Opacity = OCUPATY;
+        }
+
+        private void onFlatClick(object sender, EventArgs e)
+        {
+            this.Hide();
+        }
+
+
+        internal void UpdateAndShow(bool showFlat, string currentCharPresentation, Shift shift)
+        {
+            this.labelCurrentChar.Text = currentCharPresentation;
+
+            // Any shift other than BACKWARD or FORWARD clears the marker.
+            string shiftStr = "";
+            if (shift == Shift.BACKWARD)
+            {
+                shiftStr = "<<";
+            }
+            if (shift == Shift.FORWARD)
+            {
+                shiftStr = ">>";
+            }
+            this.labelShift.Text = shiftStr;
+
+            // The labels are updated even when the popup is disabled or showFlat is false.
+            if (Settings.Default.showCharPopup)
+            {
+                if (showFlat && showFlatTimer != null)
+                {
+                    showFlatTimer.Enabled = true;
+                    // Restarts the fade from step 0 if the window is shown again mid-fade.
+                    resetTimer();
+                    showFlatTimer.Start();
+                    this.Show();
+                }
+            }
+        }
+
+        private void CharacterPopup_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        private void labelShift_Click(object sender, EventArgs e)
+        {
+
+        }
+    }
+}
