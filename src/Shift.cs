@@ -1,0 +1,9 @@
+namespace TypeMe
+{
+    internal enum Shift
+    {
+        NONE,
+        BACKWARD,
+        FORWARD
+    }
+}
