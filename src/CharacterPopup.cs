@@ -6,7 +6,7 @@ namespace TypeMe
 {
     public partial class CharacterPopup : Form
     {
-        private const double OCUPATY = 0.75;
+        private const double OPACITY = 0.75;
         private System.Windows.Forms.Timer showFlatTimer;
         private int timerStep;
 
@@ -14,7 +14,7 @@ namespace TypeMe
         public CharacterPopup()
         {
             InitializeComponent();
-            this.Opacity = OCUPATY;
+            this.Opacity = OPACITY;
             showFlatTimer = new System.Windows.Forms.Timer();
             showFlatTimer.Tick += new EventHandler(timerTick);
             showFlatTimer.Interval = 100;
@@ -44,7 +44,7 @@ namespace TypeMe
         }
 
         /// <summary>
-        /// Opacity is restored after hiding, so the next Show starts at OCUPATY rather than at the
+        /// Opacity is restored after hiding, so the next Show starts at OPACITY rather than at the
         /// faded level.
         /// </summary>
         private void resetTimer()
@@ -52,7 +52,7 @@ namespace TypeMe
             timerStep = 0;
             showFlatTimer.Stop();
             this.Hide();
-            this.Opacity = OCUPATY;
+            this.Opacity = OPACITY;
         }
 
         private void onFlatClick(object sender, EventArgs e)
