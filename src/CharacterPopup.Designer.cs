@@ -47,7 +47,7 @@ namespace TypeMe
             this.labelCurrentChar.Text = "TypeMe";
             this.labelCurrentChar.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.labelCurrentChar.UseMnemonic = false;
-            this.labelCurrentChar.Click += new System.EventHandler(this.onFlatClick);
+            this.labelCurrentChar.Click += new System.EventHandler(this.onPopupClick);
             // 
             // labelShift
             // 

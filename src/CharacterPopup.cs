@@ -7,7 +7,7 @@ namespace TypeMe
     public partial class CharacterPopup : Form
     {
         private const double OPACITY = 0.75;
-        private System.Windows.Forms.Timer showFlatTimer;
+        private System.Windows.Forms.Timer showPopupTimer;
         private int timerStep;
 
 
@@ -15,9 +15,9 @@ namespace TypeMe
         {
             InitializeComponent();
             this.Opacity = OPACITY;
-            showFlatTimer = new System.Windows.Forms.Timer();
-            showFlatTimer.Tick += new EventHandler(timerTick);
-            showFlatTimer.Interval = 100;
+            showPopupTimer = new System.Windows.Forms.Timer();
+            showPopupTimer.Tick += new EventHandler(timerTick);
+            showPopupTimer.Interval = 100;
         }
 
 
@@ -50,18 +50,18 @@ namespace TypeMe
         private void resetTimer()
         {
             timerStep = 0;
-            showFlatTimer.Stop();
+            showPopupTimer.Stop();
             this.Hide();
             this.Opacity = OPACITY;
         }
 
-        private void onFlatClick(object sender, EventArgs e)
+        private void onPopupClick(object sender, EventArgs e)
         {
             this.Hide();
         }
 
 
-        internal void UpdateAndShow(bool showFlat, string currentCharPresentation, Shift shift)
+        internal void UpdateAndShow(bool showPopup, string currentCharPresentation, Shift shift)
         {
             this.labelCurrentChar.Text = currentCharPresentation;
 
@@ -77,15 +77,15 @@ namespace TypeMe
             }
             this.labelShift.Text = shiftStr;
 
-            // The labels are updated even when the popup is disabled or showFlat is false.
+            // The labels are updated even when the popup is disabled or showPopup is false.
             if (Settings.Default.showCharPopup)
             {
-                if (showFlat && showFlatTimer != null)
+                if (showPopup && showPopupTimer != null)
                 {
-                    showFlatTimer.Enabled = true;
+                    showPopupTimer.Enabled = true;
                     // Restarts the fade from step 0 if the window is shown again mid-fade.
                     resetTimer();
-                    showFlatTimer.Start();
+                    showPopupTimer.Start();
                     this.Show();
                 }
             }
